@@ -1,8 +1,5 @@
-using GlobalneNastaveni;
 using openeet_lite;
-using PokladnaVzhled.cryp;
 using PokladnaVzhled.DataSet1TableAdapters;
-using PokladnaVzhled.neklikaci;
 using PokladnaVzhled.tridy;
 using System;
 using System.ComponentModel;
