@@ -283,25 +283,11 @@ namespace PokladnaVzhled
             linkyOdshora += mezeraMeziRadky;
 
             OleDbConnection conn = new OleDbConnection(Settings.Default.ppeetConnectionString);
-            OleDbCommand command = conn.CreateCommand();
-            IDataParameterCollection Parameters = command.Parameters;
-
-            IDbDataParameter od = command.CreateParameter();
-            od.ParameterName = "@OD";
-            od.Value = datumOD;
-            od.DbType = DbType.Date;
-            Parameters.Add(od);
-
-            IDbDataParameter datum = command.CreateParameter();
-            datum.ParameterName = "@DO";
-            datum.Value = datumDO.AddDays(1);
-            datum.DbType = DbType.Date;
-            Parameters.Add(datum);
+            OleDbCommand command = prikazZaObdobi(conn, "SELECT count(1), sum(Celkem), sum(Hotove), sum(Kartou) FROM Doklad " +
+                " WHERE(Datum >= @OD) AND(Datum < @DO)", datumOD, datumDO);
 
             try
             {
-                command.CommandText = "SELECT count(1), sum(Celkem), sum(Hotove), sum(Kartou) FROM Doklad " +
-                    " WHERE(Datum >= @OD) AND(Datum < @DO)";
                 conn.Open();
                 OleDbDataReader Reader = command.ExecuteReader();
                 if (Reader.Read())
@@ -367,20 +353,20 @@ namespace PokladnaVzhled
         }
 
         /// <summary>
-        /// Příkaz s parametry @OD a @DO pro doklady zobrazeného období (ZobrazOd..ZobrazDo včetně).
+        /// Příkaz s parametry @OD a @DO pro doklady období od..doVcetne (včetně posledního dne).
         /// </summary>
-        OleDbCommand prikazZaObdobi(OleDbConnection conn, string sql)
+        OleDbCommand prikazZaObdobi(OleDbConnection conn, string sql, DateTime od, DateTime doVcetne)
         {
             OleDbCommand command = conn.CreateCommand();
             command.CommandText = sql;
-            IDbDataParameter od = command.CreateParameter();
-            od.ParameterName = "@OD";
-            od.Value = Settings.Default.ZobrazOd.Date;
-            od.DbType = DbType.Date;
-            command.Parameters.Add(od);
+            IDbDataParameter zacatek = command.CreateParameter();
+            zacatek.ParameterName = "@OD";
+            zacatek.Value = od;
+            zacatek.DbType = DbType.Date;
+            command.Parameters.Add(zacatek);
             IDbDataParameter datum = command.CreateParameter();
             datum.ParameterName = "@DO";
-            datum.Value = Settings.Default.ZobrazDo.Date.AddDays(1);
+            datum.Value = doVcetne.AddDays(1);
             datum.DbType = DbType.Date;
             command.Parameters.Add(datum);
             return command;
@@ -397,7 +383,7 @@ namespace PokladnaVzhled
             try
             {
                 OleDbCommand command = prikazZaObdobi(conn, "SELECT IDDoklad, Datum, Celkem, Hotove, Kartou, EET, FIK, BKP, Pozn FROM Doklad " +
-                    " WHERE(Datum >= @OD) AND(Datum < @DO) ORDER BY IDDoklad");
+                    " WHERE(Datum >= @OD) AND(Datum < @DO) ORDER BY IDDoklad", Settings.Default.ZobrazOd.Date, Settings.Default.ZobrazDo.Date);
                 conn.Open();
                 OleDbDataReader Reader = command.ExecuteReader();
                 while (Reader.Read())
@@ -442,7 +428,7 @@ namespace PokladnaVzhled
             {
                 OleDbCommand command = prikazZaObdobi(conn, "SELECT Doklad.IDDoklad, Doklad.Celkem, Radek.Celkem, Radek.DPH, Radek.DPHC " +
                     " FROM Doklad LEFT JOIN Radek ON Doklad.IDDoklad = Radek.IDDoklad " +
-                    " WHERE(Doklad.Datum >= @OD) AND(Doklad.Datum < @DO) ORDER BY Doklad.IDDoklad");
+                    " WHERE(Doklad.Datum >= @OD) AND(Doklad.Datum < @DO) ORDER BY Doklad.IDDoklad", Settings.Default.ZobrazOd.Date, Settings.Default.ZobrazDo.Date);
                 conn.Open();
                 OleDbDataReader Reader = command.ExecuteReader();
                 string doklad = "";
